@@ -406,7 +406,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null)
                         {
-                            path.InnerText = ElementDownloadedPath[7].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[7].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -424,7 +424,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[1] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[1].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[1].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }   
                     }
                 }
@@ -442,7 +442,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[5] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[5].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[5].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -460,7 +460,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[2] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[2].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[2].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -478,7 +478,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[3] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[3].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[3].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -496,7 +496,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[4] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[4].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[4].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -514,7 +514,7 @@ namespace AutoUpdaterDotNET
                         XmlNode path = node.SelectSingleNode("Path");
                         if (path != null && ElementDownloadedPath[6] != null)
                         {
-                            path.InnerText = ElementDownloadedPath[6].Replace(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')), string.Empty);
+                            path.InnerText = ElementDownloadedPath[6].Replace(Path.GetDirectoryName(Application.ExecutablePath), string.Empty);
                         }
                     }
                 }
@@ -623,6 +623,7 @@ namespace AutoUpdaterDotNET
             if (isSftpSkipped)
             {
                 SftpSkipped();
+                return;
             }
             if (isSftpError)
             {

@@ -429,7 +429,7 @@ namespace Sirius
                                 InfoTextPath = itpath.InnerText;
 
                                 //Check Info Text File exists
-                                CurrentDir = System.Windows.Forms.Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+                                CurrentDir = Path.GetDirectoryName(Application.ExecutablePath);
                                 // The path is appended with no separator, so a stored path has to
                                 // begin with a backslash. For example, "\\Help\\info.txt" gives
                                 // "<exe folder>\\Help\\info.txt".
@@ -507,7 +507,7 @@ namespace Sirius
                                     InfoTextPath = itpath.InnerText;
 
                                     //Check Info Text File exists
-                                    CurrentDir = System.Windows.Forms.Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+                                    CurrentDir = Path.GetDirectoryName(Application.ExecutablePath);
                                     // The same existence rule applies to the default path: no file
                                     // means version 0.0.
                                     if (!File.Exists(CurrentDir + InfoTextPath))
@@ -1123,7 +1123,7 @@ namespace Sirius
             }
             catch
             {
-                localxmlStream = this.GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdate.XML_Local_Default.SiriusII_Local_Config.xml");
+                localxmlStream = this.GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdateClass.XML_Local_Default.SiriusII_Local_Config.xml");
             }
 
             // A null stream means neither source is available. The method returns false without

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Xml;
+using AutoUpdaterDotNET;
+using Xunit;
+
+namespace Sirius.Tests
+{
+    // Needs the update server of stubs/update-server running.
+    public class UpdateTests
+    {
+        private static string LocalVersion(string element)
+        {
+            XmlDocument local = new XmlDocument();
+            local.Load(ProgramUnderTest.LocalXml);
+            return local.GetElementsByTagName(element)[0]["version"].InnerText;
+        }
+
+        private static string InFolder(string path)
+        {
+            return Path.Combine(ProgramUnderTest.Folder, path);
+        }
+
+        [Fact]
+        public void StartDownloadsWhatTheServerHasNewerAndRecordsIt()
+        {
+            ProgramUnderTest.Fresh();
+            using (var program = new ProgramUnderTest())
+            {
+                program.Start();
+                Assert.True(File.Exists(InFolder("Firmware/Firmware.s19")));
+                Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_2_Sensors.cfg")));
+                Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_4_Sensors.cfg")));
+                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Van.cfg")));
+                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Pickup.cfg")));
+                Assert.False(File.Exists(InFolder("FactoryConfigurations/Custom configurations.zip")));
+                Assert.True(File.Exists(InFolder("DataLinkerDriver/DataLinkerDriverSetup.exe")));
+                Assert.True(File.Exists(InFolder("ReadMe.rtf")));
+                Assert.Equal("2.1", LocalVersion("Firmware"));
+                Assert.Equal("1.1", LocalVersion("CFG3Sensors"));
+                Assert.Equal("1.2", LocalVersion("CFGZip"));
+                Assert.Equal("2.12", LocalVersion("DataLinkerDriver"));
+                Assert.Equal("1.3", LocalVersion("InfoText"));
+                Assert.False(AutoUpdater.StartSetUp);
+                Assert.True(program.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void NewerZipAloneIsUnpackedAfterTheSkippedElements()
+        {
+            ProgramUnderTest.Fresh();
+            using (var program = new ProgramUnderTest())
+            {
+                program.Start();
+            }
+            Directory.Delete(InFolder("FactoryConfigurations/Vexon custom configurations"), true);
+            File.WriteAllText(ProgramUnderTest.LocalXml, File.ReadAllText(ProgramUnderTest.LocalXml).Replace("<version>1.2</version>", "<version>1.0</version>"));
+            using (var program = new ProgramUnderTest())
+            {
+                program.Start();
+                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Van.cfg")));
+                Assert.Equal("1.2", LocalVersion("CFGZip"));
+            }
+        }
+
+        [Fact]
+        public void NeverUpdatedInstallWarnsAndStopsWithoutAServer()
+        {
+            ProgramUnderTest.Fresh();
+            using (var program = new ProgramUnderTest())
+            {
+                program.Form = new MainForm();
+                program.Call("InitLoadLocalXML");
+                Assert.False((bool)program.Call("LoadLocalXML"));
+                Assert.Contains("Warning", program.Messages);
+                Assert.Equal("0.0", LocalVersion("Firmware"));
+            }
+        }
+
+        [Fact]
+        public void LocalConfigRules()
+        {
+            ProgramUnderTest.Fresh();
+            File.WriteAllText(ProgramUnderTest.LocalXml,
+                "<SiriusII><FileUpdateInfo>@/elsewhere/Server.xml@</FileUpdateInfo>" +
+                "<Firmware><version>3</version><Path>\\Firmware</Path></Firmware>" +
+                "<InfoText><version>1.3</version><Path>\\ReadMe.rtf</Path></InfoText></SiriusII>");
+            using (var program = new ProgramUnderTest())
+            {
+                program.Form = new MainForm();
+                program.Call("InitLoadLocalXML");
+                // A version without a dot is a major version
+                Assert.Equal(new Version(3, 0), AutoUpdater.InstalledVersions.FW);
+                // A server list wrapped in '@' is kept in place of the built-in one
+                Assert.Equal("/elsewhere/Server.xml", program.Get<string>("XML_RemoteFileName"));
+                Assert.Contains("@/elsewhere/Server.xml@", File.ReadAllText(ProgramUnderTest.LocalXml));
+                // A read-me that is not there counts as never downloaded
+                Assert.Equal(new Version(0, 0), AutoUpdater.InstalledVersions.InfoText);
+            }
+        }
+    }
+}
