@@ -49,6 +49,7 @@ namespace Sirius
         }
 
         private Control[] pages;
+        private int currentPage;
 
         public MainForm()
         {
@@ -123,6 +124,7 @@ namespace Sirius
 
         private void ShowPage(int page)
         {
+            currentPage = page;
             for (int i = 0; i < pages.Length; i++)
             {
                 pages[i].Visible = i == page;
@@ -145,19 +147,14 @@ namespace Sirius
             }
         }
 
-        private int CurrentPage
-        {
-            get { return Array.FindIndex(pages, page => page.Visible); }
-        }
-
         private void btn_Next_Click(object sender, EventArgs e)
         {
-            ShowPage(CurrentPage + 1);
+            ShowPage(currentPage + 1);
         }
 
         private void btn_Back_Click(object sender, EventArgs e)
         {
-            ShowPage(CurrentPage - 1);
+            ShowPage(currentPage - 1);
         }
 
         private void btn_End_Click(object sender, EventArgs e)
