@@ -87,6 +87,9 @@ namespace Sirius.Tests
         {
             answerer.Dispose();
             if (Form != null) Form.Dispose();
+            // Takes what is left in the queue, such as the quit message of Application.Exit, so that
+            // the next test's dialogs do not end at once
+            Application.DoEvents();
         }
     }
 }
