@@ -761,7 +761,7 @@ namespace AutoUpdaterDotNET
         }
         private void TimerSoftwareUpdateTick(object sender, EventArgs e)
         {
-            if (!isSftpDownloadStarted)
+            if (!isSftpDownloadStarted && FnCodeList.Count == 0)
             {
                 UpdateResult(false);
             }
