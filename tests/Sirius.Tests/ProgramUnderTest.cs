@@ -90,10 +90,6 @@ namespace Sirius.Tests
             // Takes what is left in the queue, such as the quit message of Application.Exit, so that
             // the next test's dialogs do not end at once
             Application.DoEvents();
-            // Fonts and brushes left to the finalizer are freed here, while nothing else draws:
-            // libgdiplus once crashed freeing a font on the finalizer thread while a test drew
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
     }
 }
