@@ -9,11 +9,22 @@ namespace Sirius.Tests
     // Needs the update server of stubs/update-server running.
     public class UpdateTests
     {
-        private static string LocalVersion(string element)
+        private static string Local(string element, string child)
         {
             XmlDocument local = new XmlDocument();
             local.Load(ProgramUnderTest.LocalXml);
-            return local.GetElementsByTagName(element)[0]["version"].InnerText;
+            return local.GetElementsByTagName(element)[0][child].InnerText;
+        }
+
+        private static string LocalVersion(string element)
+        {
+            return Local(element, "version");
+        }
+
+        // The folder the custom configurations were unpacked into, as the local config records it
+        private static string CustomConfigurations()
+        {
+            return ProgramUnderTest.Folder + Local("CFGZip", "Path");
         }
 
         private static string InFolder(string path)
@@ -31,8 +42,8 @@ namespace Sirius.Tests
                 Assert.True(File.Exists(InFolder("Firmware/Firmware.s19")));
                 Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_2_Sensors.cfg")));
                 Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_4_Sensors.cfg")));
-                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Van.cfg")));
-                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Pickup.cfg")));
+                Assert.True(File.Exists(Path.Combine(CustomConfigurations(), "Van.cfg")));
+                Assert.True(File.Exists(Path.Combine(CustomConfigurations(), "Pickup.cfg")));
                 Assert.False(File.Exists(InFolder("FactoryConfigurations/Custom configurations.zip")));
                 Assert.True(File.Exists(InFolder("DataLinkerDriver/DataLinkerDriverSetup.exe")));
                 Assert.True(File.Exists(InFolder("ReadMe.rtf")));
@@ -54,12 +65,13 @@ namespace Sirius.Tests
             {
                 program.Start();
             }
-            Directory.Delete(InFolder("FactoryConfigurations/Vexon custom configurations"), true);
+            string unpacked = CustomConfigurations();
+            Directory.Delete(unpacked, true);
             File.WriteAllText(ProgramUnderTest.LocalXml, File.ReadAllText(ProgramUnderTest.LocalXml).Replace("<version>1.2</version>", "<version>1.0</version>"));
             using (var program = new ProgramUnderTest())
             {
                 program.Start();
-                Assert.True(File.Exists(InFolder("FactoryConfigurations/Vexon custom configurations/Van.cfg")));
+                Assert.True(File.Exists(Path.Combine(unpacked, "Van.cfg")));
                 Assert.Equal("1.2", LocalVersion("CFGZip"));
             }
         }
