@@ -134,9 +134,6 @@ namespace Sirius
             btn_End.Visible = page == 2;
             switch (page)
             {
-                case 1:
-                    AdjustConfigurations();
-                    break;
                 case 2:
                     redrawPage7();
                     break;
@@ -165,6 +162,7 @@ namespace Sirius
         private void DistanceStep_ValueChanged(object sender, EventArgs e)
         {
             FillSensorDistanceItems();
+            SensorDistance_SelectedIndexChanged(sender, e);
         }
 
         /// <summary>

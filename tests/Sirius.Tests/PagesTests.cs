@@ -19,6 +19,7 @@ namespace Sirius.Tests
                 Assert.Equal("From 75 to 84 cm", rearCenter.Items[2]);
                 Assert.Equal("From 75 to 84 cm", program.Get<ComboBox>("Dist_Front_Side_par").Items[2]);
                 Assert.Equal(2, rearCenter.SelectedIndex);
+                Assert.Equal(80, program.Get<ZoneVisualization>("zoneVisualization1").Rear_Distance_Center);
             }
         }
 
@@ -36,6 +37,22 @@ namespace Sirius.Tests
                 Assert.NotEqual(offsetBefore, zones.SideZoneOffset);
                 Assert.Equal(-zones.SideZoneOffset, program.Get<ZoneEditor>("Zone_RearDynamicSide").Offset);
                 Assert.Equal(-zones.SideZoneOffset, program.Get<ZoneEditor>("Zone_FrontStaticSide").Offset);
+            }
+        }
+
+        [Fact]
+        public void SideZoneEditSurvivesLeavingAndEnteringTheZonesPage()
+        {
+            using (var program = new ProgramUnderTest())
+            {
+                program.Start();
+                program.Click("btn_Next");
+                program.Get<ZoneEditor>("Zone_RearDynamicSide").Value += 9;
+                program.Click("btn_Back");
+                program.Click("btn_Next");
+                program.Click("btn_Next");
+                Assert.Contains("rear sensor dynamic side zone has been modified", program.Get<RichTextBox>("ConfigChangeIndicator").Text);
+                Assert.True(program.Get<Button>("btn_upload").Visible);
             }
         }
 
