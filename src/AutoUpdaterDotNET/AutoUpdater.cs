@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Xml;
 using Renci.SshNet;
+using Renci.SshNet.Common;
 
 namespace AutoUpdaterDotNET
 {
@@ -31,6 +33,8 @@ namespace AutoUpdaterDotNET
         public static int Port;
         public static string LogIn;
         public static string PassWord;
+        //SHA256 fingerprint of the server's host key, as ssh-keygen -l prints it
+        public static string HostKey;
 
         //Versions on the server, written to the local XML by the download dialog
         public static Version CurrentVersion;
@@ -51,6 +55,17 @@ namespace AutoUpdaterDotNET
         public static string Setup_Path;
 
         /// <summary>
+        ///     Trusts the server only when its host key has the fingerprint of the settings.
+        /// </summary>
+        internal static void CheckHostKey(object sender, HostKeyEventArgs e)
+        {
+            using (var sha256 = SHA256.Create())
+            {
+                e.CanTrust = "SHA256:" + Convert.ToBase64String(sha256.ComputeHash(e.HostKey)).TrimEnd('=') == HostKey;
+            }
+        }
+
+        /// <summary>
         ///     Reads the server's XML, flags each element whose version is above the installed one
         ///     and downloads the flagged ones. A server that cannot be reached means no update.
         /// </summary>
@@ -62,6 +77,7 @@ namespace AutoUpdaterDotNET
                 using (var client = new SftpClient(ServerUrl, Port, LogIn, PassWord))
                 using (var stream = new MemoryStream())
                 {
+                    client.HostKeyReceived += CheckHostKey;
                     client.Connect();
                     client.DownloadFile(remoteXmlFile, stream);
                     stream.Position = 0;

@@ -270,6 +270,7 @@ namespace AutoUpdaterDotNET
                         });
                     }
                     var client = new SftpClient(AutoUpdater.ServerUrl, AutoUpdater.Port, AutoUpdater.LogIn, AutoUpdater.PassWord);
+                    client.HostKeyReceived += AutoUpdater.CheckHostKey;
                     string ConnectionErrorMessageResult = string.Empty;
                     try
                     {

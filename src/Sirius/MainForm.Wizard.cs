@@ -64,6 +64,7 @@ namespace Sirius
             AutoUpdater.Port = int.Parse(ConfigurationManager.AppSettings["UpdatePort"]);
             AutoUpdater.LogIn = ConfigurationManager.AppSettings["UpdateLogIn"];
             AutoUpdater.PassWord = ConfigurationManager.AppSettings["UpdatePassWord"];
+            AutoUpdater.HostKey = ConfigurationManager.AppSettings["UpdateHostKey"];
             AutoUpdater.CheckForUpdate(XML_RemoteFileName);
             if (!LoadLocalXML())
             {

@@ -8,7 +8,8 @@ state=/var/lib/sirius-update-server
 account=siriusupdate
 
 mkdir -p "$state" /run/sshd
-[ -f "$state/host_ed25519_key" ] || ssh-keygen -q -t ed25519 -N '' -f "$state/host_ed25519_key"
+# A fixed host key, the one whose fingerprint the program's App.config names
+install -m 600 "$here/host_ed25519_key" "$state/host_ed25519_key"
 id "$account" >/dev/null 2>&1 || useradd -m -s /usr/sbin/nologin "$account"
 echo "$account:$account" | chpasswd
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Xml;
 using AutoUpdaterDotNET;
@@ -73,6 +74,24 @@ namespace Sirius.Tests
                 program.Start();
                 Assert.True(File.Exists(Path.Combine(unpacked, "Van.cfg")));
                 Assert.Equal("1.2", LocalVersion("CFGZip"));
+            }
+        }
+
+        [Fact]
+        public void ServerWithAnotherHostKeyIsNotTrusted()
+        {
+            ProgramUnderTest.Fresh();
+            using (var program = new ProgramUnderTest())
+            {
+                program.Form = new MainForm();
+                program.Call("InitLoadLocalXML");
+                AutoUpdater.ServerUrl = ConfigurationManager.AppSettings["UpdateServerUrl"];
+                AutoUpdater.Port = int.Parse(ConfigurationManager.AppSettings["UpdatePort"]);
+                AutoUpdater.LogIn = ConfigurationManager.AppSettings["UpdateLogIn"];
+                AutoUpdater.PassWord = ConfigurationManager.AppSettings["UpdatePassWord"];
+                AutoUpdater.HostKey = "SHA256:" + new string('A', 43);
+                AutoUpdater.CheckForUpdate(program.Get<string>("XML_RemoteFileName"));
+                Assert.False(File.Exists(InFolder("Firmware/Firmware.s19")));
             }
         }
 
