@@ -316,24 +316,33 @@ namespace AutoUpdaterDotNET
                                             break;
                                     }
                                     LocalFilePath = _tempPath;
-                                    SftpFileAttributes attr = client.GetAttributes(RemoteFilePath);
-                                    progressBar.Invoke((MethodInvoker)delegate
+                                    try
                                     {
-                                        progressBar.Maximum = (int)attr.Size;
-                                    });
-                                    filename.Invoke(AdjFileName ?? (AdjFileName = () 
-                                        =>
-                                        filename.Text = GetFileName(AdjPath)
-                                    ));
-                                    using (Stream fileStream = File.OpenWrite(LocalFilePath))
-                                    {
-                                        client.DownloadFile(RemoteFilePath, fileStream, DownloadProgresBar);
+                                        SftpFileAttributes attr = client.GetAttributes(RemoteFilePath);
+                                        progressBar.Invoke((MethodInvoker)delegate
+                                        {
+                                            progressBar.Maximum = (int)attr.Size;
+                                        });
+                                        filename.Invoke(AdjFileName ?? (AdjFileName = () 
+                                            =>
+                                            filename.Text = GetFileName(AdjPath)
+                                        ));
+                                        using (Stream fileStream = File.OpenWrite(LocalFilePath))
+                                        {
+                                            client.DownloadFile(RemoteFilePath, fileStream, DownloadProgresBar);
+                                        }
+                                        client.Disconnect();
+                                        CurrentFileDownload = CurrentFileDownload + 1;
+                                        isSftpSkipped = false;
+                                        isSftpError = false;
+                                        ElementDownloadedPath[(CurrentFileDownload) - 1] = _tempPath;
                                     }
-                                    client.Disconnect();
-                                    CurrentFileDownload = CurrentFileDownload + 1;
-                                    isSftpSkipped = false;
-                                    isSftpError = false;
-                                    ElementDownloadedPath[(CurrentFileDownload) - 1] = _tempPath;
+                                    catch (Exception)
+                                    {
+                                        //Remote file missing, connection dropped or local write failed: the element fails
+                                        isSftpSkipped = false;
+                                        isSftpError = true;
+                                    }
                                 }
                             }
                             else//The URL has no Path to the File
@@ -566,6 +575,7 @@ namespace AutoUpdaterDotNET
                 UpdateLocalXML();
                 System.Threading.Thread.Sleep(100);
                 AutoUpdater.UpdateFinished = true;
+                timerSoftwareUpdate.Enabled = false;
                 if (!_ElementUpdate[6])
                 {
                     AutoUpdater.DrvVersion = AutoUpdater.InstalledVersions.Drv;
@@ -601,6 +611,7 @@ namespace AutoUpdaterDotNET
                 UpdateLocalXML();
                 System.Threading.Thread.Sleep(100);
                 AutoUpdater.UpdateFinished = true;
+                timerSoftwareUpdate.Enabled = false;
                 if (_ElementUpdate[0])
                 {
                     ProcessStartInfo startInfo = new ProcessStartInfo
@@ -629,6 +640,7 @@ namespace AutoUpdaterDotNET
             if (isSftpError)
             {
                 SftpError();
+                return;
             }
             if (!isSftpSkipped)
             {

@@ -78,6 +78,26 @@ namespace Sirius.Tests
         }
 
         [Fact]
+        public void ElementsMissingOnTheServerAreLeftOutAndTheRestDownloaded()
+        {
+            ProgramUnderTest.Fresh();
+            // The server's list, with no file behind the 4-sensor configuration and the read-me (the last element)
+            string list = Path.Combine(Path.GetTempPath(), "SiriusII_Server_Config_Missing_Files.xml");
+            File.WriteAllText(list, File.ReadAllText("/home/siriusupdate/Data/SiriusII_Server_Config.xml")
+                .Replace("Factory_Config_4_Sensors.cfg", "Missing.cfg").Replace("ReadMe.rtf", "Missing.rtf"));
+            File.WriteAllText(ProgramUnderTest.LocalXml, "<SiriusII><FileUpdateInfo>@" + list + "@</FileUpdateInfo></SiriusII>");
+            using (var program = new ProgramUnderTest())
+            {
+                program.Start();
+                Assert.True(program.Form.Visible);
+                Assert.Equal("0.0", LocalVersion("CFG4Sensors"));
+                Assert.Equal("0.0", LocalVersion("InfoText"));
+                Assert.True(File.Exists(Path.Combine(CustomConfigurations(), "Van.cfg")));
+                Assert.Equal("2.12", LocalVersion("DataLinkerDriver"));
+            }
+        }
+
+        [Fact]
         public void ServerWithAnotherHostKeyIsNotTrusted()
         {
             ProgramUnderTest.Fresh();
