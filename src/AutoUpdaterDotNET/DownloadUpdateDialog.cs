@@ -189,7 +189,7 @@ namespace AutoUpdaterDotNET
                                 // Ignore directories
                                 if (e1.IsFile)
                                 {
-                                    using (FileStream streamWriter = new FileStream(UpdatedPath + "\\" + Path.GetFileName(e1.Name), FileMode.OpenOrCreate, FileAccess.Write))
+                                    using (FileStream streamWriter = new FileStream(UpdatedPath + "\\" + Path.GetFileName(e1.Name), FileMode.Create, FileAccess.Write))
                                     {
                                         zFile.GetInputStream(e1).CopyTo(streamWriter);
                                     }
@@ -327,7 +327,7 @@ namespace AutoUpdaterDotNET
                                             =>
                                             filename.Text = GetFileName(AdjPath)
                                         ));
-                                        using (Stream fileStream = File.OpenWrite(LocalFilePath))
+                                        using (Stream fileStream = File.Create(LocalFilePath))
                                         {
                                             client.DownloadFile(RemoteFilePath, fileStream, DownloadProgresBar);
                                         }
@@ -710,7 +710,7 @@ namespace AutoUpdaterDotNET
                                     // Ignore directories
                                     if (e1.IsFile)
                                     {
-                                        using (FileStream streamWriter = new FileStream(UpdatedPath + "\\" + Path.GetFileName(e1.Name), FileMode.OpenOrCreate, FileAccess.Write))
+                                        using (FileStream streamWriter = new FileStream(UpdatedPath + "\\" + Path.GetFileName(e1.Name), FileMode.Create, FileAccess.Write))
                                         {
                                             zFile.GetInputStream(e1).CopyTo(streamWriter);
                                         }

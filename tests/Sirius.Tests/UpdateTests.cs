@@ -37,10 +37,13 @@ namespace Sirius.Tests
         public void StartDownloadsWhatTheServerHasNewerAndRecordsIt()
         {
             ProgramUnderTest.Fresh();
+            Directory.CreateDirectory(InFolder("Firmware"));
+            File.WriteAllText(InFolder("Firmware/Firmware.s19"), new string('#', 100) + "stale");
             using (var program = new ProgramUnderTest())
             {
                 program.Start();
                 Assert.True(File.Exists(InFolder("Firmware/Firmware.s19")));
+                Assert.DoesNotContain("stale", File.ReadAllText(InFolder("Firmware/Firmware.s19")));
                 Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_2_Sensors.cfg")));
                 Assert.True(File.Exists(InFolder("FactoryConfigurations/Factory_Config_4_Sensors.cfg")));
                 Assert.True(File.Exists(Path.Combine(CustomConfigurations(), "Van.cfg")));
@@ -68,11 +71,14 @@ namespace Sirius.Tests
             }
             string unpacked = CustomConfigurations();
             Directory.Delete(unpacked, true);
+            Directory.CreateDirectory(unpacked);
+            File.WriteAllText(Path.Combine(unpacked, "Pickup.cfg"), new string('#', 100) + "stale");
             File.WriteAllText(ProgramUnderTest.LocalXml, File.ReadAllText(ProgramUnderTest.LocalXml).Replace("<version>1.2</version>", "<version>1.0</version>"));
             using (var program = new ProgramUnderTest())
             {
                 program.Start();
                 Assert.True(File.Exists(Path.Combine(unpacked, "Van.cfg")));
+                Assert.DoesNotContain("stale", File.ReadAllText(Path.Combine(unpacked, "Pickup.cfg")));
                 Assert.Equal("1.2", LocalVersion("CFGZip"));
             }
         }
