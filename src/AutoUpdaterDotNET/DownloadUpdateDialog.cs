@@ -358,6 +358,7 @@ namespace AutoUpdaterDotNET
                             isSftpError = true;
                         }
                     }
+                    client.Dispose();
                 }
                 else
                 {
@@ -395,7 +396,14 @@ namespace AutoUpdaterDotNET
             XmlDocument doc = new XmlDocument();
             if (fsxml != null)
             {
-                doc.Load(fsxml);
+                try
+                {
+                    doc.Load(fsxml);
+                }
+                finally
+                {
+                    fsxml.Close();
+                }
                 XmlNodeList typeFirmware = doc.GetElementsByTagName("Firmware");
                 XmlNodeList typeCFG2 = doc.GetElementsByTagName("CFG2Sensors");
                 XmlNodeList typeCFG3 = doc.GetElementsByTagName("CFG3Sensors");
@@ -528,7 +536,6 @@ namespace AutoUpdaterDotNET
                         }
                     }
                 }
-                fsxml.Close();
                 doc.Save(XMLFilePath);
             }
             else
@@ -697,9 +704,10 @@ namespace AutoUpdaterDotNET
                             }
                             break;
                         case 6:
+                            ZipFile zFile = null;
                             try
                             {
-                                ZipFile zFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(_tempPath);
+                                zFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(_tempPath);
                                 string UpdatedPath = Path.GetDirectoryName(_tempPath) + "\\Vexon custom configurations";
                                 if (!Directory.Exists(UpdatedPath))
                                 {
@@ -722,6 +730,7 @@ namespace AutoUpdaterDotNET
                             }
                             catch
                             {
+                                if (zFile != null) zFile.Close();
                                 _ElementUpdate[(CurrentFileDownload) - 1] = false;
                                 File.Delete(_tempPath);
                                 AutoUpdater.UpdateFail = true;
