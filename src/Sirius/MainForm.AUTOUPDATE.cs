@@ -168,7 +168,7 @@ namespace Sirius
                     if (localsoftware != null && localsoftware.Count > 0)
                     {
                         // This stays empty if no Software element has a version child. In that
-                        // case the resource Software text is overwritten with an empty string.
+                        // case the resource Software version is written empty.
                         string strversionprog = string.Empty;
 
                         //Try to found the Current Program Version in XML Config File
@@ -224,7 +224,11 @@ namespace Sirius
                             foreach (XmlNode node in ressoftware)
                             {
                                 //Set Current Version
-                                node.InnerText = strversionprog;
+                                XmlNode nodo = node.SelectSingleNode("version");
+                                if (nodo != null)
+                                {
+                                    nodo.InnerText = strversionprog;
+                                }
                             }
                         }
 

@@ -51,6 +51,7 @@ namespace Sirius.Tests
                 Assert.False(File.Exists(InFolder("FactoryConfigurations/Custom configurations.zip")));
                 Assert.True(File.Exists(InFolder("DataLinkerDriver/DataLinkerDriverSetup.exe")));
                 Assert.True(File.Exists(InFolder("ReadMe.rtf")));
+                Assert.Equal(AutoUpdater.InstalledVersions.Application.ToString(), LocalVersion("Software"));
                 Assert.Equal("2.1", LocalVersion("Firmware"));
                 Assert.Equal("1.1", LocalVersion("CFG3Sensors"));
                 Assert.Equal("1.2", LocalVersion("CFGZip"));
