@@ -484,8 +484,8 @@ namespace Sirius
             }
             else
             {
-                // The front distance indices are stored in Config2Upload, but no front distance
-                // combo is set in this branch.
+                // As in the rear branch, the front distance indices are stored in Config2Upload
+                // and set on the front distance combos.
                 Config2Upload.SensorDistCentralFront = ECURealConfig.SensorDistCentralFront;
                 Config2Upload.SensorDistSideFront = ECURealConfig.SensorDistSideFront;
                 Config2Upload.FrontDynamicCentralZone = ECURealConfig.FrontDynamicCentralZone;
@@ -499,6 +499,8 @@ namespace Sirius
                 Config2Upload.ActivationByOdometerEnabled = ECURealConfig.ActivationByOdometerEnabled;
                 Config2Upload.ActivationBy15 = ECURealConfig.ActivationBy15;
                 Config2Upload.DeactivationTimeOut = ECURealConfig.DeactivationTimeOut;
+                Dist_Front_Center_par.SelectedIndex = ECURealConfig.SensorDistCentralFront;
+                Dist_Front_Side_par.SelectedIndex = ECURealConfig.SensorDistSideFront;
                 Zone_FrontDynamicCentral.Value = ECURealConfig.FrontDynamicCentralZone;
                 Zone_FrontDynamicSide.Value = ECURealConfig.FrontDynamicSideZone;
                 Zone_FrontStaticCentral.Value = ECURealConfig.FrontStaticCentralZone;

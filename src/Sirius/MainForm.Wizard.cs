@@ -80,8 +80,6 @@ namespace Sirius
             SetLed(Display_output_enable, ECURealConfig.DisplayOutputEnabled);
             Sensitivity_Selection.SelectedIndex = ECURealConfig.Sensitivity;
             ECU_Sound_vol_val.SelectedIndex = ECURealConfig.SpkVol;
-            Dist_Front_Center_par.SelectedIndex = ECURealConfig.SensorDistCentralFront;
-            Dist_Front_Side_par.SelectedIndex = ECURealConfig.SensorDistSideFront;
             SystemSensorNumber = ECURealConfig.SensorNumber;
             EcuMode.Text = ECURealConfig.Front ? "Front" : "Rear";
             SelectFrontRear();

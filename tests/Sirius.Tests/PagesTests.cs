@@ -5,7 +5,8 @@ using Xunit;
 
 namespace Sirius.Tests
 {
-    // The rear unit as shipped: rear distances at the third step (50 cm), rear hazard zone S1 30 cm
+    // The rear unit as shipped: rear distances at the third step (50 cm), front distances at the second,
+    // rear hazard zone S1 30 cm
     public class PagesTests
     {
         [Fact]
@@ -73,6 +74,9 @@ namespace Sirius.Tests
                 Assert.Equal(30, program.Get<ZoneEditor>("Zone_Rear_Hazard_S1").Value);
                 Assert.Equal(2, program.Get<ComboBox>("Dist_Rear_Center_par").SelectedIndex);
                 Assert.Equal(50, program.Get<ZoneVisualization>("zoneVisualization1").Rear_Distance_Center);
+                program.Get<ComboBox>("Dist_Front_Center_par").SelectedIndex = 4;
+                program.Click("LedCtrl_Front");
+                Assert.Equal(1, program.Get<ComboBox>("Dist_Front_Center_par").SelectedIndex);
             }
         }
 
