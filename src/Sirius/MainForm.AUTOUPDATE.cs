@@ -1153,8 +1153,8 @@ namespace Sirius
                 {
                     foreach (XmlNode node in localfileupdate)
                     {
-                        // Here the stored text is used as it stands, '@' markers included.
-                        XML_RemoteFileName = node.InnerText;
+                        // A file name set locally is stored wrapped in '@'s, which are stripped for use.
+                        XML_RemoteFileName = node.InnerText.TrimStart('@').TrimEnd('@');
                     }
 
                 }

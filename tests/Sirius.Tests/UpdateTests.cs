@@ -155,6 +155,8 @@ namespace Sirius.Tests
                 Assert.Contains("@/elsewhere/Server.xml@", File.ReadAllText(ProgramUnderTest.LocalXml));
                 // A read-me that is not there counts as never downloaded
                 Assert.Equal(new Version(0, 0), AutoUpdater.InstalledVersions.InfoText);
+                program.Call("LoadLocalXML");
+                Assert.Equal("/elsewhere/Server.xml", program.Get<string>("XML_RemoteFileName"));
             }
         }
     }
