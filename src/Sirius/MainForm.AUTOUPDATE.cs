@@ -650,12 +650,13 @@ namespace Sirius
                                 //Get Value From XML Config File
                                 string strversion = value.InnerText;
 
+                                //Check if This version is the correct number
+                                if (!strversion.Contains(".")) strversion += ".0";
+
                                 //Convert to Version Type
                                 Version xmlcfg2s;
                                 try
                                 {
-                                    // Unlike the other sections, no ".0" is appended here. A
-                                    // single-number value such as "3" throws and becomes 0.0.
                                     xmlcfg2s = new Version(strversion);
                                 }
                                 catch
@@ -724,9 +725,9 @@ namespace Sirius
                                     Version xmlcfg2s;
                                     try
                                     {
-                                        // The same rule applies here: the version text must
-                                        // already contain a dot to parse as anything other than
-                                        // 0.0.
+                                        // No ".0" is appended to the built-in default: its version
+                                        // text must already contain a dot to parse as anything
+                                        // other than 0.0.
                                         xmlcfg2s = new Version(strversion);
                                     }
                                     catch
@@ -762,6 +763,9 @@ namespace Sirius
                             {
                                 //Get Value From XML Config File
                                 string strversion = value.InnerText;
+
+                                //Check if This version is the correct number
+                                if (!strversion.Contains(".")) strversion += ".0";
 
                                 //Convert to Version Type
                                 Version xmlcfg3s;
@@ -868,6 +872,9 @@ namespace Sirius
                             {
                                 //Get Value From XML Config File
                                 string strversion = value.InnerText;
+
+                                //Check if This version is the correct number
+                                if (!strversion.Contains(".")) strversion += ".0";
 
                                 //Convert to Version Type
                                 Version xmlcfg4s;
@@ -1135,7 +1142,15 @@ namespace Sirius
             if (localxmlStream != null)
             {
                 //Load XMl Default Configuration From File Stream
-                localxmlDoc.Load(localxmlStream);
+                try
+                {
+                    localxmlDoc.Load(localxmlStream);
+                }
+                finally
+                {
+                    //Close Stream
+                    localxmlStream.Close();
+                }
 
                 //Load the XML Local Configuration form Stream
                 XmlNodeList localsoftware = localxmlDoc.GetElementsByTagName("Software");
@@ -1475,9 +1490,6 @@ namespace Sirius
                     }
                 }
 
-
-                //Close Stream
-                localxmlStream.Close();
 
                 //Save Local XML Configuration File
                 localxmlDoc.Save(localFile);
