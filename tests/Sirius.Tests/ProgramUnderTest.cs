@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AutoUpdaterDotNET;
 
 namespace Sirius.Tests
 {
@@ -22,6 +23,8 @@ namespace Sirius.Tests
 
         public ProgramUnderTest()
         {
+            // A new start of the program: nothing read yet from an earlier test's local config
+            AutoUpdater.InstalledVersions = new ComponentVersions();
             File.Delete(ControlUnit.ImagePath);
             answerer.Tick += (sender, e) =>
             {
